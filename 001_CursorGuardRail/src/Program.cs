@@ -1,0 +1,15 @@
+namespace CursorGuardRail;
+
+internal static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        // Per-monitor DPI awareness must be set before any window is created, or the call has no
+        // effect.
+        Application.SetHighDpiMode(HighDpiMode.PerMonitorV2);
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.Run(new MainForm());
+    }
+}
