@@ -23,7 +23,7 @@ namespace ObveTec.Windows.ThemedForms
 			InitializeComponent ();
 			// Overrides the "TButton" name set in InitializeComponent.
 			this.Name						= "Button";
-			this.label1.ImageAlign			= ContentAlignment.MiddleCenter;
+			this.label1.ImageAlign			= System.Drawing.ContentAlignment.MiddleCenter;
 			this.label1.BackColor			= Color.Transparent;
 			CaptureEvents ( this.label1 );
 		}
