@@ -100,6 +100,8 @@ namespace ObveTec.Windows.ThemedForms
 							// AcceptButton is null.
 							if (!e.Control && !e.Shift && !e.Alt) {
 								AcceptButton?.PerformClick();
+								// Handled here, so the form does not click AcceptButton again.
+								e.IsInputKey = true;
 							}
 							break;
 					}
