@@ -10,7 +10,7 @@ namespace ThemedFormsExample
     /// (the form's AcceptButton) adds its text through the list's OnAdd; the list's Edit puts the
     /// selected item back into the text box and Copy puts it on the clipboard.
     /// </summary>
-    static class Program
+    public static class Program
     {
         [STAThread]
         static void Main()
@@ -19,7 +19,7 @@ namespace ThemedFormsExample
             Application.Run(CreateForm());
         }
 
-        internal static Form CreateForm()
+        public static Form CreateForm()
         {
             var form = new Form { Text = "Themed forms example", ClientSize = new Size(320, 300), BackColor = Color.White };
             var textBox = new T4TextBox { Icon = "+", Location = new Point(10, 10), Width = 300 };
