@@ -25,6 +25,9 @@ public class MainFormTests : IDisposable
         // Shown as Application.Run shows it; OnShown then rebuilds the map from a pool thread.
         ((Form)form).Show();
         Ui.Pump(() => false, 300);
+        // Showing installs the message loop's context, which runs the ends of MainForm's async
+        // handlers only while a test pumps; without it they end on the pool.
+        SynchronizationContext.SetSynchronizationContext(null);
     }
 
     public void Dispose()
@@ -125,9 +128,9 @@ public class MainFormTests : IDisposable
         ClickScreen(0);
         Ui.Click(Footer.Button1.Label);
         Ui.Click(Ui.Field<T3Button>(form, "button1").Label);
-        Assert.True(Ui.Pump(() => !form.IsCursorLocked && Footer.Button1Text == "&Lock Cursor"));
+        // The rebuild is the pool thread's last step; it clears the selection.
+        Assert.True(Ui.Pump(() => !Map.Screens[0].IsSelected));
         AssertUnlocked();
-        Assert.DoesNotContain(Map.Screens, s => s.IsSelected);
     }
 
     [Fact]

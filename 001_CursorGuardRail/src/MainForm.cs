@@ -230,7 +230,8 @@ public partial class MainForm : Form
     {
         await Task.Run(() =>
         {
-            IsCursorLocked = false;
+            // The unlock stops the timer and restyles controls, so it runs on the UI thread.
+            screensLayout1.Invoke(_ => IsCursorLocked = false);
             ClipCursor(Rectangle.Empty);
             screensLayout1.Invoke(_ => screensLayout1.InvalidateScreens());
         });
