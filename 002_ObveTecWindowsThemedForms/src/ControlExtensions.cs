@@ -11,7 +11,9 @@ namespace ObveTec.Windows.Forms
         /// </summary>
         public static string GetText(this Control control)
         {
-            return control.InvokeRequired ? (string)control.Invoke(new Func<string>(() => control.Text)) : control.Text;
+            string text = null;
+            control.Invoke(c => text = c.Text);
+            return text;
         }
 
         /// <summary>
