@@ -64,6 +64,9 @@ public class MainFormTests : IDisposable
         Assert.True(Math.Abs(all.Width - area.Width) < 0.5 || Math.Abs(all.Height - area.Height) < 0.5);
         float ratio = screens[0].Bounds.Width / Map.Screens[0].Bound.Width;
         Assert.All(screens.Zip(Map.Screens, (s, box) => s.Bounds.Height / box.Bound.Height), r => Assert.Equal(ratio, r, 2));
+        // Shrunk to its padding, the map has nothing to scale to and keeps its boxes.
+        Map.Width = Map.Padding.Horizontal;
+        Assert.Equal(screens.Length, Map.Screens.Count);
     }
 
     [Fact]
@@ -127,9 +130,13 @@ public class MainFormTests : IDisposable
     {
         ClickScreen(0);
         Ui.Click(Footer.Button1.Label);
+        // As under a debugger: a control touched off its thread throws.
+        Control.CheckForIllegalCrossThreadCalls = true;
         Ui.Click(Ui.Field<T3Button>(form, "button1").Label);
         // The rebuild is the pool thread's last step; it clears the selection.
-        Assert.True(Ui.Pump(() => !Map.Screens[0].IsSelected));
+        var rebuilt = Ui.Pump(() => !Map.Screens[0].IsSelected);
+        Control.CheckForIllegalCrossThreadCalls = false;
+        Assert.True(rebuilt);
         AssertUnlocked();
     }
 

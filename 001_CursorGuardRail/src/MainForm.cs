@@ -163,8 +163,8 @@ public partial class MainForm : Form
                 // from locking again.
                 _lockCursorArea = null;
                 ClipCursor(Rectangle.Empty);
-                // Here value is false, so the icon stays only while the form is hidden.
-                notifyIcon1.Visible = value || !Visible;
+                // The icon stays if the user asked for it, or while the form is hidden.
+                notifyIcon1.Visible = ShowTrayIcon || !Visible;
 
                 if(_timer.Enabled)
                 {

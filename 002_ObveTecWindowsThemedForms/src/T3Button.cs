@@ -94,8 +94,11 @@ namespace ObveTec.Windows.ThemedForms
 
 						label1.ForeColor = CurrentStyle.ForeColour;
 						// A new Font is made on every state change, keeping the control's family
-						// and size with the style's weight.
+						// and size with the style's weight. The one it replaces is released,
+						// unless it is the font the label inherits from this control.
+						var labelFont	 = label1.Font;
 						label1.Font		 = new Font (Font, CurrentStyle.ForeStyle);
+						if (labelFont != Font) labelFont.Dispose ();
 						label1.BackColor = CurrentStyle.BackColour;
 
 						switch (value)

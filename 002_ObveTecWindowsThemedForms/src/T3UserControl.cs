@@ -66,8 +66,14 @@ namespace ObveTec.Windows.ThemedForms
         protected virtual void UpdateBackground()
         {
             if (ClientRectangle.Width <= 0 || ClientRectangle.Height <= 0) return;
-            BackgroundImage = new Rectangoid(ClientRectangle, CurrentStyle.Border.Radius, CurrentStyle.Border.Width)
-                .ToBitmap(new Pen(CurrentStyle.Border.Colour, CurrentStyle.Border.Width), new SolidBrush(CurrentStyle.BackColour));
+            var oldBitmap = BackgroundImage;
+            using (var border = new Pen(CurrentStyle.Border.Colour, CurrentStyle.Border.Width))
+            using (var fill = new SolidBrush(CurrentStyle.BackColour))
+            {
+                BackgroundImage = new Rectangoid(ClientRectangle, CurrentStyle.Border.Radius, CurrentStyle.Border.Width)
+                    .ToBitmap(border, fill);
+            }
+            oldBitmap?.Dispose();
         }
 
         /// <summary>

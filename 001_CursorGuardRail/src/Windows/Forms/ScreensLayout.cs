@@ -32,6 +32,7 @@ public class ScreensLayout : T3UserControl
             graphics.FillRectangle(backColour, screen.Bound);
             graphics.DrawRectangle(screenBorderColour, screen.Bound);
             TextRenderer.DrawText(graphics, displayText, screenFont, bound, foreColour, TextFormatFlags.NoPadding | TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            if (screen.IsPrimary) screenFont.Dispose();
 
         }
         if (ShowArea)
@@ -54,12 +55,12 @@ public class ScreensLayout : T3UserControl
         {
             for (int i = 0; i < Screens.Count; i++)
             {
-                // Only the first hit is toggled. The change is not repainted here, so it shows on
-                // the next paint.
+                // Only the first hit is toggled, and repainted at once.
                 if (Screens[i].Bound.Contains(e.Location))
                 {
                     // Clicking a selected monitor deselects it.
                     Screens[i].IsSelected = !Screens[i].IsSelected;
+                    Invalidate();
                     break;
                 }
             }
@@ -76,11 +77,19 @@ public class ScreensLayout : T3UserControl
         // A bitmap cannot be made at zero size, for example while minimised.
         if (ClientRectangle.Width <= 0 || ClientRectangle.Height <= 0) return;
         var styleBackColour = Color.FromArgb(242, 242, 242);
-        var bitmap = new Rectangoid(ClientRectangle, CurrentStyle.Border.Radius, CurrentStyle.Border.Width).ToBitmap(new(new SolidBrush(CurrentStyle.Border.Colour), CurrentStyle.Border.Width), new SolidBrush(styleBackColour));
+        using var borderBrush = new SolidBrush(CurrentStyle.Border.Colour);
+        using var border = new Pen(borderBrush, CurrentStyle.Border.Width);
+        using var fill = new SolidBrush(styleBackColour);
+        var bitmap = new Rectangoid(ClientRectangle, CurrentStyle.Border.Radius, CurrentStyle.Border.Width).ToBitmap(border, fill);
+        // The bitmap it replaces was made here too, so it is released.
+        var oldBitmap = BackgroundImage;
         BackgroundImage = bitmap;
+        oldBitmap?.Dispose();
     }
     public void InvalidateScreens()
     {
+        // With no room inside the padding there is nothing to scale to; the next resize rebuilds.
+        if (ActualWidth <= 0 || ActualHeight <= 0) return;
         var bounds = SystemInformation.VirtualScreen;
         // Only X is shifted, so monitors left of the primary get non-negative X; Y is not shifted,
         // and CenterRectangles later moves the whole set anyway.
@@ -136,8 +145,8 @@ public class ScreensLayout : T3UserControl
     
     /// <summary>
     /// The larger of the two ratios makes the whole virtual screen fit both dimensions. Example: a
-    /// 3840x1080 desktop in a 960x540 area gives max(4, 2) = 4. A zero-sized client area makes the
-    /// divide throw.
+    /// 3840x1080 desktop in a 960x540 area gives max(4, 2) = 4. The padded area must not be empty,
+    /// or the divide throws.
     /// </summary>
     private decimal ScaleRatio
     {
